@@ -6,19 +6,6 @@ namespace YoutubeSearch.Tests
 {
     public class FormMainTests : FormTest
     {
-        private FormMain Start()
-        {
-            FormMain form = new FormMain();
-            form.Show();
-            return form;
-        }
-
-        private void Search(FormMain form, string strText, bool bChannels = false)
-        {
-            form.TextSearch.Text = strText;
-            (bChannels ? form.CommandSearchChannels : form.CommandSearchVideos).PerformClick();
-        }
-
         [Fact]
         public void Start_ShowsTheSearchWindowWithNothingFound()
         {

@@ -84,6 +84,22 @@ namespace YoutubeSearch.Tests
         }
 
         /// <summary>
+        /// Opens the main window as Program does
+        /// </summary>
+        protected static FormMain Start()
+        {
+            FormMain form = new FormMain();
+            form.Show();
+            return form;
+        }
+
+        protected static void Search(FormMain form, string strText, bool bChannels = false)
+        {
+            form.TextSearch.Text = strText;
+            (bChannels ? form.CommandSearchChannels : form.CommandSearchVideos).PerformClick();
+        }
+
+        /// <summary>
         /// Clicks a button that opens a modal window, runs act on that window once it shows, then
         /// closes it if act left it open
         /// </summary>
