@@ -71,25 +71,27 @@ namespace AudioDjStudioApi
             return Control.FromHandle(hWnd) as GraphicBar;
         }
 
-        public enumErrorCodes SetRange(IntPtr hWnd, int nMin, int nMax)
+        /// <summary>
+        /// Changes the bar of the handle and draws it again
+        /// </summary>
+        private static enumErrorCodes BarSet(IntPtr hWnd, Action<GraphicBar> change)
         {
             GraphicBar bar = BarGet(hWnd);
             if (bar == null)
                 return enumErrorCodes.ERROR_CODE_INVALID_INDEX;
-            bar.m_nMin = nMin;
-            bar.m_nMax = nMax;
+            change(bar);
             bar.Invalidate();
             return enumErrorCodes.ERROR_CODE_OK;
         }
 
+        public enumErrorCodes SetRange(IntPtr hWnd, int nMin, int nMax)
+        {
+            return BarSet(hWnd, bar => { bar.m_nMin = nMin; bar.m_nMax = nMax; });
+        }
+
         public enumErrorCodes SetValue(IntPtr hWnd, int nValue)
         {
-            GraphicBar bar = BarGet(hWnd);
-            if (bar == null)
-                return enumErrorCodes.ERROR_CODE_INVALID_INDEX;
-            bar.m_nValue = nValue;
-            bar.Invalidate();
-            return enumErrorCodes.ERROR_CODE_OK;
+            return BarSet(hWnd, bar => bar.m_nValue = nValue);
         }
 
         public enumErrorCodes GetGraphicalSettings(IntPtr hWnd, ref GRAPHIC_BAR_SETTINGS settings)
@@ -103,12 +105,7 @@ namespace AudioDjStudioApi
 
         public enumErrorCodes SetGraphicalSettings(IntPtr hWnd, GRAPHIC_BAR_SETTINGS settings)
         {
-            GraphicBar bar = BarGet(hWnd);
-            if (bar == null)
-                return enumErrorCodes.ERROR_CODE_INVALID_INDEX;
-            bar.m_settings = settings;
-            bar.Invalidate();
-            return enumErrorCodes.ERROR_CODE_OK;
+            return BarSet(hWnd, bar => bar.m_settings = settings);
         }
     }
 }
