@@ -265,6 +265,7 @@ namespace YoutubeSearch
             // Relies on combo index and API item index matching.
             f.m_strVideoId = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(ComboResults.SelectedIndex, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_VideoId);
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void ComboResults_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
@@ -303,7 +304,10 @@ namespace YoutubeSearch
                 if (strThumbnailUrl.Length > 0)
                 {
                     System.Drawing.Bitmap objImage = new System.Drawing.Bitmap(strThumbnailUrl);
+                    Image objImageOld = Picture1.Image;
                     Picture1.Image = (Image)objImage;
+                    // The replaced bitmap is released at once, with the file it keeps open.
+                    if (objImageOld != null) objImageOld.Dispose();
                 }
             }
         }

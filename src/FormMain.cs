@@ -142,7 +142,9 @@ namespace YoutubeSearch
         {
             // Clearing first keeps combo indices aligned with the new search, because the callback
             // only appends.
+            Image OldImage = Picture1.Image;
             Picture1.Image = null;
+            if (OldImage != null) OldImage.Dispose();
             ComboResults.Text = "";
             ComboResults.Items.Clear();
 
@@ -155,7 +157,9 @@ namespace YoutubeSearch
 
         private void CommandSearchChannels_Click(object sender, EventArgs e)
         {
+            Image OldImage = Picture1.Image;
             Picture1.Image = null;
+            if (OldImage != null) OldImage.Dispose();
             ComboResults.Text = "";
             ComboResults.Items.Clear();
 
@@ -173,6 +177,7 @@ namespace YoutubeSearch
            // results.
            frm.m_strChannelId= m_audioAPI.Youtube.ChannelsListSearchItemInfoGet(ComboResults.SelectedIndex, enumYoutubeChannelsSearchInfo.AUDIO_YOUTUBE_CHANNEL_ID);
            frm.ShowDialog();
+           frm.Dispose();
        }
       
 
@@ -182,6 +187,7 @@ namespace YoutubeSearch
             // The selected combo index doubles as the item index in the last video search results.
             frm.m_strVideoId= m_audioAPI.Youtube.VideoListSearchItemInfoGet(ComboResults.SelectedIndex, enumYoutubeVideosSearchInfo.AUDIO_YOUTUBE_VIDEO_ID);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void ComboResults_SelectedIndexChanged(object sender, EventArgs e)
@@ -242,7 +248,10 @@ namespace YoutubeSearch
             if (ThumbnailFilename.Length > 0)
             {
                 Bitmap Item = new Bitmap(ThumbnailFilename);
+                Image OldImage = Picture1.Image;
                 Picture1.Image = (Image)Item;
+                // The replaced bitmap is released at once, with the file it keeps open.
+                if (OldImage != null) OldImage.Dispose();
             }
         }
 

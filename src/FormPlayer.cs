@@ -162,6 +162,7 @@ namespace YoutubeSearch
              case AudioDjStudioApi.enumDownloaderEvents.DOWNLOAD_SESSION_ERROR:
                 CommandDownloadAndPlay.Enabled = true;
 		        CommandAbort.Enabled = false;
+		        m_bConnecting = false;
 		        // For this event nParam1 holds the error code. For DOWNLOAD_SESSION_PROGRESS the
 		        // same parameter holds the percentage.
 		        LabelStatus.Text = "Status: Download session failed with error code " + nParam1.ToString() + ", please, retry in a few seconds";
@@ -186,11 +187,13 @@ namespace YoutubeSearch
              case AudioDjStudioApi.enumDownloaderEvents.DOWNLOAD_SESSION_SUSPENDED_BY_USER:
 		        CommandDownloadAndPlay.Enabled = true;
 		        CommandAbort.Enabled = false;
+		        m_bConnecting = false;
                 LabelStatus.Text = "Status: Download session stopped by the user";
 		        break;
              case AudioDjStudioApi.enumDownloaderEvents.DOWNLOAD_COMPLETED_BUT_FILE_CORRUPTED:
 		        CommandDownloadAndPlay.Enabled = true;
 		        CommandAbort.Enabled = false;
+		        m_bConnecting = false;
 		        LabelStatus.Text = "Status: Download session completed but the file format is not recognized by the player";
 		        break;
 
@@ -413,7 +416,7 @@ namespace YoutubeSearch
                     strItem = m_audioAPI.Youtube.VideoSearchByIDStreamInfoGet(AudioDjStudioApi.enumYoutubeStreamType.YOUTUBE_STREAM_AUDIO, i, AudioDjStudioApi.enumYoutubeStreamInfo.YOUTUBE_STREAM_AUDIO_CODEC);
                     strItem = strItem + " - " + m_audioAPI.Youtube.VideoSearchByIDStreamInfoGet(AudioDjStudioApi.enumYoutubeStreamType.YOUTUBE_STREAM_AUDIO, i, AudioDjStudioApi.enumYoutubeStreamInfo.YOUTUBE_STREAM_VIDEO_FORMAT_NAME);
                     strItem = strItem + " - " + m_audioAPI.Youtube.VideoSearchByIDStreamInfoGet(AudioDjStudioApi.enumYoutubeStreamType.YOUTUBE_STREAM_AUDIO, i, AudioDjStudioApi.enumYoutubeStreamInfo.YOUTUBE_STREAM_AUDIO_SAMPLE_RATE_HZ);
-                    strItem = strItem + " - " + m_audioAPI.Youtube.VideoSearchByIDStreamInfoGet(AudioDjStudioApi.enumYoutubeStreamType.YOUTUBE_STREAM_AUDIO, i, AudioDjStudioApi.enumYoutubeStreamInfo.YOUTUBE_STREAM_AUDIO_CODEC);
+                    strItem = strItem + " - " + m_audioAPI.Youtube.VideoSearchByIDStreamInfoGet(AudioDjStudioApi.enumYoutubeStreamType.YOUTUBE_STREAM_AUDIO, i, AudioDjStudioApi.enumYoutubeStreamInfo.YOUTUBE_STREAM_AUDIO_KBITSPEC);
                     strItem = strItem + " - " + m_audioAPI.Youtube.VideoSearchByIDStreamInfoGet(AudioDjStudioApi.enumYoutubeStreamType.YOUTUBE_STREAM_AUDIO, i, AudioDjStudioApi.enumYoutubeStreamInfo.YOUTUBE_STREAM_AUDIO_NBITS);
 		            ComboStream.Items.Add(strItem);
 		        }
@@ -457,7 +460,8 @@ namespace YoutubeSearch
         nResult = m_audioAPI.Youtube.VideoSearchByIDDownloadStreamToPlayer(0, m_nMediaType, (AudioDjStudioApi.enumYoutubeStreamType)ComboStreamType.SelectedIndex, ComboStream.SelectedIndex, ref m_nSessionUniqueId);
 		if (nResult != AudioDjStudioApi.enumErrorCodes.ERROR_CODE_OK)
 		{
-			// On failure the download button is left disabled.
+			// On failure the download button is enabled again, so the user can retry.
+			CommandDownloadAndPlay.Enabled = true;
 			MessageBox.Show("Download session failed due to error " + nResult.ToString());
 			return;
 		}
@@ -467,6 +471,7 @@ namespace YoutubeSearch
 		CommandPlay.Enabled = false;
 		CommandPausePlayback.Enabled = false;
 		CommandStopPlayback.Enabled = false;
+		m_bConnecting = true;
 	}
 
 

@@ -63,7 +63,7 @@ namespace YoutubeSearch.Tests
                 Assert.Equal(new[] { "Muxed (Video+audio)", "Video only", "Audio only" }, player.ComboStreamType.Items.Cast<string>());
                 Assert.Equal(new[] { "360p - wav - 4000 - 256 - 8000 - 0.12 - pcm" }, player.ComboStream.Items.Cast<string>());
                 player.ComboStreamType.SelectedIndex = 2;
-                Assert.Equal(new[] { "pcm - wav - 8000 - pcm - 8" }, player.ComboStream.Items.Cast<string>());
+                Assert.Equal(new[] { "pcm - wav - 8000 - 64 - 8" }, player.ComboStream.Items.Cast<string>());
                 Assert.True(player.CommandDownloadAndPlay.Enabled);
             });
         }
@@ -211,7 +211,7 @@ namespace YoutubeSearch.Tests
 
             Assert.Equal("Status: Download session completed but the file format is not recognized by the player", Download(player, 2, 0).Last());
             Assert.StartsWith("Status: Download session failed with error code ", Download(player, 2, 1).Last());
-            Assert.Equal("Player status: No sound loaded", player.LabelPlayerStatus.Text);
+            WaitFor(() => player.LabelPlayerStatus.Text == "Player status: No sound loaded");
         }
     }
 }
