@@ -170,7 +170,7 @@ namespace YoutubeSearch
             this.Name = "FormChannelItems";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Video items available inside the channel";
-            this.Load += new System.EventHandler(this.FormMain_Load);
+            this.Load += new System.EventHandler(this.FormChannelItems_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Picture1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -243,7 +243,7 @@ namespace YoutubeSearch
             }
         }
 
-        private void FormMain_Load(System.Object eventSender, System.EventArgs eventArgs)
+        private void FormChannelItems_Load(System.Object eventSender, System.EventArgs eventArgs)
         {
             m_audioAPI.InitSoundSystem(1, 0, 0, 0, 0);
             //
