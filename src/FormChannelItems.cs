@@ -192,7 +192,7 @@ namespace YoutubeSearch
             {
                 switch (nEvent)
                 {
-                    case enumYoutubeEvents.enumYoutubeEvent_SearchResult:
+                    case enumYoutubeEvents.AUDIO_YOUTUBE_EVENT_SEARCH_FINISHED:
                         //----------------------------------------------------------
                         // Available info is in the location pointed by pBufferUnicode
                         // Number of characters in the info is indicated by nBufferLength
@@ -204,7 +204,7 @@ namespace YoutubeSearch
                         {
                             case enumYoutubeSearches.enumYoutubeSearch_ChannelVideos:
                                 // On failure the combo stays empty and Play stays hidden.
-                                if (nResult != enumErrorCodes.enumErrorCode_Success)
+                                if (nResult != enumErrorCodes.ERROR_CODE_OK)
                                 {
                                     TextInfo.Text = "Nothing to display";
                                     System.Windows.Forms.MessageBox.Show("No matching video found on Youtube");

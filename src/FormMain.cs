@@ -63,7 +63,7 @@ namespace YoutubeSearch
                 m_nLastSearchType = (enumYoutubeSearches)nData1;
 
                 if (m_nLastSearchType == enumYoutubeSearches.AUDIO_YOUTUBE_SEARCH_VIDEOS) {
-                        if (nResult != enumErrorCodes.AUDIO_ERROR_NOERROR) {
+                        if (nResult != enumErrorCodes.ERROR_CODE_OK) {
                             TextInfo.Text = "Nothing to display";
                             MessageBox.Show("No matching video found on Youtube");
                             return;
@@ -91,7 +91,7 @@ namespace YoutubeSearch
                         CommandPlay.Visible = true;
                 }
                 else if (m_nLastSearchType == enumYoutubeSearches.AUDIO_YOUTUBE_SEARCH_CHANNELS) {
-                        if (nResult != enumErrorCodes.AUDIO_ERROR_NOERROR) {
+                        if (nResult != enumErrorCodes.ERROR_CODE_OK) {
                             TextInfo.Text = "Nothing to display";
                             MessageBox.Show("No matching channel found on Youtube");
                             return;

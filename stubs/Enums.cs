@@ -1,6 +1,5 @@
 // Stand-in for the outside audio and YouTube library: its enums, event delegates and the graphic bar
-// settings, named as the forms write them. Where the forms give one value two or three names, the
-// names share that value.
+// settings, named as the forms write them.
 using System;
 
 namespace AudioDjStudioApi
@@ -8,8 +7,6 @@ namespace AudioDjStudioApi
     public enum enumErrorCodes
     {
         ERROR_CODE_OK = 0,
-        AUDIO_ERROR_NOERROR = 0,
-        enumErrorCode_Success = 0,
         ERROR_CODE_INVALID_INDEX = -1,
         ERROR_CODE_CANNOT_OPEN_FILE = -2,
         ERROR_CODE_SOUND_NOT_LOADED = -3,
@@ -20,7 +17,6 @@ namespace AudioDjStudioApi
     public enum enumYoutubeEvents
     {
         AUDIO_YOUTUBE_EVENT_SEARCH_FINISHED = 0,
-        enumYoutubeEvent_SearchResult = 0,
         YOUTUBE_EVENT_VIDEO_SEARCH_BY_ID = 1
     }
 

@@ -128,7 +128,7 @@ namespace AudioDjStudioApi
 
         public enumErrorCodes ChannelVideoListSearch(string strChannelId, int nPages)
         {
-            Search(enumYoutubeEvents.enumYoutubeEvent_SearchResult, (int)enumYoutubeSearches.enumYoutubeSearch_ChannelVideos, catalog =>
+            Search(enumYoutubeEvents.AUDIO_YOUTUBE_EVENT_SEARCH_FINISHED, (int)enumYoutubeSearches.enumYoutubeSearch_ChannelVideos, catalog =>
             {
                 m_listChannelVideos = catalog.m_listVideos.FindAll(v => v.m_strChannelId == strChannelId);
                 return enumErrorCodes.ERROR_CODE_OK;
