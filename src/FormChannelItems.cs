@@ -229,8 +229,7 @@ namespace YoutubeSearch
                                         }
                                         ComboResults.Enabled = true;
                                         ComboResults.SelectedIndex = 0;
-                                        EventArgs ev = new EventArgs();
-                                        ComboResults_SelectedIndexChanged(this, ev);
+                                        ComboResults_SelectedIndexChanged(this, new EventArgs());
                                         // Play is shown only when at least one item was listed.
                                         // This keeps SelectedIndex valid for CommandPlay_Click.
                                         CommandPlay.Visible = true;
@@ -278,37 +277,34 @@ namespace YoutubeSearch
                 return;
             }
             int i = ComboResults.SelectedIndex;
+            string r;
+
+            r = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(i, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_Title);
+            // The first field replaces the old text and later fields append, so the box always
+            // describes the current selection only.
+            TextInfo.Text = "TITLE: " + r + "\r\n";
+
+            r = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(i, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_Url);
+            TextInfo.Text += "YOUTUBE URL: " + r + "\r\n";
+
+            r = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(i, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_VideoId);
+            TextInfo.Text += "YOUTUBE ID: " + r + "\r\n";
+
+            r = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(i, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_Author);
+            TextInfo.Text += "AUTHOR: " + r + "\r\n";
+
+            r = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(i, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_Duration);
+            TextInfo.Text += "DURATION: " + r + "\r\n";
+
+            string strThumbnailUrl = m_audioAPI.Youtube.ChannelVideoListSearchItemThumbnailGet(i);
+            // An empty result leaves the previous thumbnail on display.
+            if (strThumbnailUrl.Length > 0)
             {
-                string r;
-
-                r = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(i, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_Title);
-                // The first field replaces the old text and later fields append, so the box always
-                // describes the current selection only.
-                TextInfo.Text = ("TITLE: " + r + "\r\n");
-
-                r = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(i, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_Url);
-                TextInfo.Text = (TextInfo.Text + ("YOUTUBE URL: " + r + "\r\n"));
-
-                r = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(i, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_VideoId);
-                TextInfo.Text = (TextInfo.Text + ("YOUTUBE ID: " + r + "\r\n"));
-
-                r = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(i, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_Author);
-                TextInfo.Text = (TextInfo.Text + ("AUTHOR: " + r + "\r\n"));
-
-                r = m_audioAPI.Youtube.ChannelVideoListSearchItemInfoGet(i, enumYoutubeChannelItemsSearchInfo.enumYoutubeChannelItemsSearchInfo_Duration);
-                TextInfo.Text = (TextInfo.Text + ("DURATION: " + r + "\r\n"));
-
-                string strThumbnailUrl = "";
-                strThumbnailUrl = m_audioAPI.Youtube.ChannelVideoListSearchItemThumbnailGet(i);
-                // An empty result leaves the previous thumbnail on display.
-                if (strThumbnailUrl.Length > 0)
-                {
-                    System.Drawing.Bitmap objImage = new System.Drawing.Bitmap(strThumbnailUrl);
-                    Image objImageOld = Picture1.Image;
-                    Picture1.Image = (Image)objImage;
-                    // The replaced bitmap is released at once, with the file it keeps open.
-                    if (objImageOld != null) objImageOld.Dispose();
-                }
+                System.Drawing.Bitmap objImage = new System.Drawing.Bitmap(strThumbnailUrl);
+                Image objImageOld = Picture1.Image;
+                Picture1.Image = objImage;
+                // The replaced bitmap is released at once, with the file it keeps open.
+                if (objImageOld != null) objImageOld.Dispose();
             }
         }
 

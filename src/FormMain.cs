@@ -45,7 +45,6 @@ namespace YoutubeSearch
             int CountItems = 0;
             string Data;
             int j, i;
-            string Data2;
         
             // The library may raise this callback off the UI thread. Invoke runs it again on the
             // UI thread, where it takes the else branch, and waits until that run finishes.
@@ -84,7 +83,7 @@ namespace YoutubeSearch
                         // also the item index used by the later info, thumbnail, play and
                         // channel-item calls.
                         for (j = 0; j < CountItems; j++) {
-                            Data = (string)m_audioAPI.Youtube.VideoListSearchItemInfoGet(j, enumYoutubeVideosSearchInfo.AUDIO_YOUTUBE_VIDEO_TITLE);
+                            Data = m_audioAPI.Youtube.VideoListSearchItemInfoGet(j, enumYoutubeVideosSearchInfo.AUDIO_YOUTUBE_VIDEO_TITLE);
                             ComboResults.Items.Add(Data);
                         }
                         CommandListChannelItems.Visible = false;
@@ -109,8 +108,8 @@ namespace YoutubeSearch
                         }
 
                         for (i = 0; i < CountItems; i++) {
-                            Data2 = m_audioAPI.Youtube.ChannelsListSearchItemInfoGet(i, enumYoutubeChannelsSearchInfo.AUDIO_YOUTUBE_CHANNEL_TITLE);
-                            ComboResults.Items.Add(Data2);
+                            Data = m_audioAPI.Youtube.ChannelsListSearchItemInfoGet(i, enumYoutubeChannelsSearchInfo.AUDIO_YOUTUBE_CHANNEL_TITLE);
+                            ComboResults.Items.Add(Data);
                         }
                         // CommandPlay stays hidden here because the search click hid it.
                         CommandListChannelItems.Visible = true;
@@ -121,8 +120,7 @@ namespace YoutubeSearch
 
                 // Shows the first result's details and thumbnail without waiting for the user to
                 // pick one.
-                EventArgs e = new EventArgs();
-                ComboResults_SelectedIndexChanged(this, e);
+                ComboResults_SelectedIndexChanged(this, new EventArgs());
             }
         }
 
@@ -249,7 +247,7 @@ namespace YoutubeSearch
             {
                 Bitmap Item = new Bitmap(ThumbnailFilename);
                 Image OldImage = Picture1.Image;
-                Picture1.Image = (Image)Item;
+                Picture1.Image = Item;
                 // The replaced bitmap is released at once, with the file it keeps open.
                 if (OldImage != null) OldImage.Dispose();
             }
