@@ -245,9 +245,9 @@ namespace YoutubeSearch
             // it last showed, which is nothing right after a search click.
             if (ThumbnailFilename.Length > 0)
             {
-                Bitmap Item = new Bitmap(ThumbnailFilename);
+                Bitmap Thumbnail = new Bitmap(ThumbnailFilename);
                 Image OldImage = Picture1.Image;
-                Picture1.Image = Item;
+                Picture1.Image = Thumbnail;
                 // The replaced bitmap is released at once, with the file it keeps open.
                 if (OldImage != null) OldImage.Dispose();
             }
